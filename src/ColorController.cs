@@ -20,8 +20,7 @@ public class ColorController : MonoBehaviour {
 		color = new Color[5];
 		color [0] = new Color (255f / 255f, 255f / 255f, 255f/255f, 255f/255f); //White
 		color [1] = new Color (255f / 255f, 88f / 255f, 88f/255f, 255f/255f); //Red
-		// Red divides by 225, not 255, unlike every other channel.
-		color [2] = new Color (88f / 225f, 255f / 255f, 214f/255f, 255f/255f); //Blue
+		color [2] = new Color (88f / 255f, 255f / 255f, 214f/255f, 255f/255f); //Blue
 		color [3] = new Color (251f / 255f, 180f / 255f, 255f/255f, 255f/255f); //Pink
 		color [4] = new Color (255f / 255f, 194f / 255f, 84f/255f, 255f/255f); //Orange
 
