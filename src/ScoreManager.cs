@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class ScoreManager : MonoBehaviour {
+
+	public static int score;
+
+	void Awake () {
+		score = 0;
+	}
+}
