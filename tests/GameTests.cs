@@ -79,7 +79,7 @@ public class GameTests {
 
 	[Fact]
 	public void LeaderBoards () {
-		Assert.Contains ("Leaderboard high_scores: 12\n", Run ("score 12", "die", "LeaderBoards"));
+		Assert.Contains ("Leaderboard high_scores: 13\n", Run ("score 13", "die", "LeaderBoards"));
 	}
 
 	[Fact]
